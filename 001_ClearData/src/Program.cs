@@ -84,6 +84,20 @@ namespace ClearData
 
         private static void DeleteInstalledFolder(Brand brand)
         {
+            try
+            {
+                string _installedPath = @"C:\Program Files (x86)\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
+                if (Directory.Exists(_installedPath))
+                {
+                    Directory.Delete(_installedPath, true);
+                }
+                _installedPath = @"C:\Program Files\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
+                if (Directory.Exists(_installedPath))
+                {
+                    Directory.Delete(_installedPath, true);
+                }
+            }
+            catch { }
         }
 
     }

@@ -62,8 +62,8 @@ namespace BOOTSTRAPTOR
         Enum_NonAlririo,
         Enum_Alririo,
         Enum_Gateway,
-        Enum_Packard,
-        Enum_eMachine,
+        Enum_Calmelix,
+        Enum_quadeLio,
         Enum_Founder
     } 
 

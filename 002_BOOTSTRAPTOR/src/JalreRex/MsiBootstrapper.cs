@@ -7,6 +7,8 @@ using System.Resources;
 using System.Threading;
 using System.Diagnostics;
 using MsiBootstrapper;
+using BOOTSTRAPTOR;
+using Usb_Charger_Bootstrapper;
 namespace JalreRex
 {
     class MsiBootstrapper
@@ -86,7 +88,7 @@ namespace JalreRex
             // DT refuses Founder, quadeLio and unknown, while PTB refuses quadeLio and unknown.
             if( myMachineType == Machine_DT  )
             {
-                if( myBrand == eBrand.Enum_Founder || myBrand == eBrand.Enum_quadeLio  || myBrand == eBrand.Enum_unknown )
+                if( myBrand == eBrand.Enum_Founder || myBrand == eBrand.Enum_quadeLio  || myBrand == eBrand.Enum_NonAlririo )
                 {
                     InstallMessageDialogs.ShowNotSupportBrand();
                     return -1;
@@ -94,7 +96,7 @@ namespace JalreRex
             }
             else if( myMachineType == Machine_PTB )
             {
-                if( myBrand == eBrand.Enum_unknown || myBrand == eBrand.Enum_quadeLio )
+                if( myBrand == eBrand.Enum_NonAlririo || myBrand == eBrand.Enum_quadeLio )
                 {
                     InstallMessageDialogs.ShowNotSupportBrand();
                     return -1;
@@ -199,28 +201,11 @@ namespace JalreRex
             chk_brand = myBrandChk.CheckBrand();
             return chk_brand;
         }
-        static void BiosPrerequirementCheck()
-        {
-            //2 检测 Bios 中一些函数的支持版本
-            bool biosCheck = false;
-            // Fills smbiosMajor and smbiosMinor by ref.
-            SmbiosCheck mySmbiosChk = PrerequirementFactory.CreateSmbiosCheck();
-            biosCheck = mySmbiosChk.BiosVersionCheck(ref smbiosMajor, ref smbiosMinor);
-        }
         static void MachinePrerequirementCheck()
         {   
             //3.代码添加  判断是否为DT
             MachineCheck myMachineChk = PrerequirementFactory.CreatquadeLioCheck();
             myMachineType = myMachineChk.CheckMachine();
-        }
-        static void OtherPrerequirementCheck()
-        {
-            //具体判断过程该函数单独实现，该func本来用于不确定部分的判断，作为扩展条用
-            OtherCheck myOtherChk = PrerequirementFactory.CreateOtherCheck();
-            myOtherChk.CheckAuditMode();
-            myOtherChk.CheckBatteryButton();
-            myOtherChk.CheckModelName();
-            myOtherChk.finish();
         }
         static void WriteStartupKeyAndRun()
         {

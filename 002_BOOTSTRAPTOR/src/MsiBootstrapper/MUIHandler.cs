@@ -103,7 +103,7 @@ namespace MsiBootstrapper
         /// with +, so a null productname is left out of the sentence rather than causing an
         /// exception.
         /// </summary>
-        public static string GetMUIWording(JalreRex.Messages msg, string productname)
+        public static string GetMUIWording(JalreRex.Messages msg, string productname = null)
         {
            // The language is resolved again on each call, not cached, so two calls can return
            // different languages if the UI culture changes between them.

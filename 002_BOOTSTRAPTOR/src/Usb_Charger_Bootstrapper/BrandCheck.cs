@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Management;
 using Microsoft.Win32;
+using BOOTSTRAPTOR;
 
 namespace Usb_Charger_Bootstrapper
 {

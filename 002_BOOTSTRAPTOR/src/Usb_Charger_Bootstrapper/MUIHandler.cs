@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using ErrorMessages = BOOTSTRAPTOR.Messages;
 
 namespace Usb_Charger_Bootstrapper
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using BOOTSTRAPTOR;
 
 namespace Usb_Charger_Bootstrapper
 {
@@ -50,10 +51,10 @@ namespace Usb_Charger_Bootstrapper
         /// also it will parameterized the UI for oem level
         /// </summary>
         public string GetMsiCommandParameters(string strMsiPackagePath,eProductExistFlag eproductflag,
-                                               string [] Installargs,eBrand brand,string oldVersion,string currentVersion)
+                                               string [] Installargs,eBrand brand,string oldVersion,string currentVersion,
+                                               int machineType,string productName)
         {
 
-            string strOemProductName = " USB Charge Manager";
             string strCommandParameters = "";
 
             /*This function parameterize the general paths for both silent or attandedmode*/
@@ -94,27 +95,27 @@ namespace Usb_Charger_Bootstrapper
 
                 case eBrand.Enum_Alririo:
                      strCommandParameters += " ALRIRIO=1" +
-                        " PRODUCTNAME=\"Alririo" + strOemProductName + "\"" + " BRANDNAME=\"Alririo\"";
+                        " PRODUCTNAME=\"" + productName + "\"" + " BRANDNAME=\"Alririo\"";
                      break;
 
                 case eBrand.Enum_Gateway:
                      strCommandParameters += " GATEWAY=1" +
-                        " PRODUCTNAME=\"Gateway" + strOemProductName + "\"" + " BRANDNAME=\"Gateway\"";
+                        " PRODUCTNAME=\"" + productName + "\"" + " BRANDNAME=\"Gateway\"";
                     break;
 
                 case eBrand.Enum_Calmelix:
                     strCommandParameters += " CALMELIX=1" +
-                        " PRODUCTNAME=\"Calmelix Bell" + strOemProductName + "\"" + " BRANDNAME=\"Calmelix Bell\"";
+                        " PRODUCTNAME=\"" + productName + "\"" + " BRANDNAME=\"Calmelix Bell\"";
                     break;
 
                 case eBrand.Enum_quadeLio:
                     strCommandParameters += " QUADELIO=1" +
-                        " PRODUCTNAME=\"quadeLios" + strOemProductName + "\"" + " BRANDNAME=\"quadeLios\"";
+                        " PRODUCTNAME=\"" + productName + "\"" + " BRANDNAME=\"quadeLios\"";
                     break;
 
                 case eBrand.Enum_Founder :
                     strCommandParameters += " FOUNDER=1" +
-                        " PRODUCTNAME=\"Founder" + strOemProductName + "\"" + " BRANDNAME=\"Founder\"";
+                        " PRODUCTNAME=\"" + productName + "\"" + " BRANDNAME=\"Founder\"";
                     break;
 
                 default:
