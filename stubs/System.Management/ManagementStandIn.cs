@@ -101,9 +101,9 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             ManagementObjectCollection instances = new ManagementObjectCollection();
-            string[] words = query.QueryString.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+            string className = query.QueryString.Substring(query.QueryString.LastIndexOf(' ') + 1);
             string file = Environment.GetEnvironmentVariable("WMI_MACHINE_FILE");
-            if (words.Length != 4 || !words[2].Equals("from", StringComparison.OrdinalIgnoreCase) || string.IsNullOrEmpty(file) || !File.Exists(file))
+            if (string.IsNullOrEmpty(file) || !File.Exists(file))
             {
                 return instances;
             }
@@ -111,18 +111,17 @@ namespace System.Management
             foreach (string line in File.ReadAllLines(file))
             {
                 string text = line.Trim();
-                if (text.StartsWith("[") && text.EndsWith("]"))
+                int equals = text.IndexOf('=');
+                if (text.StartsWith("["))
                 {
-                    bool wanted = text.Substring(1, text.Length - 2).Equals(words[3], StringComparison.OrdinalIgnoreCase);
-                    instance = wanted ? new ManagementObject() : null;
-                    if (wanted)
+                    instance = text.Trim('[', ']').Equals(className, StringComparison.OrdinalIgnoreCase) ? new ManagementObject() : null;
+                    if (instance != null)
                     {
                         instances.Add(instance);
                     }
                 }
-                else if (instance != null && text.IndexOf('=') > 0)
+                else if (instance != null && equals > 0)
                 {
-                    int equals = text.IndexOf('=');
                     instance.Properties.Add(new PropertyData { Name = text.Substring(0, equals).Trim(), Value = text.Substring(equals + 1).Trim() });
                 }
             }

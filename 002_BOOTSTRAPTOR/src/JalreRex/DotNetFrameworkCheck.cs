@@ -20,13 +20,9 @@ namespace JalreRex
             bool match = false;
             foreach (string name in rk.GetSubKeyNames())
             {
-                // "v4" has no minor part, which Version needs.
-                string number = name.TrimStart('v');
-                if (number.IndexOf('.') < 0)
-                {
-                    number += ".0";
-                }
                 Version installed;
+                // "v4" has no minor part, which Version needs.
+                string number = name.Substring(1) + (name.Contains(".") ? "" : ".0");
                 if (name.StartsWith("v") && Version.TryParse(number, out installed) && installed >= required)
                 {
                     match = true;
