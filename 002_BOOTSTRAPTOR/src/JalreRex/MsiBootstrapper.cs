@@ -29,11 +29,6 @@ namespace JalreRex
         //机器品牌
         static eBrand myBrand = eBrand.Enum_Alririo;
         /// <summary>
-        /// Filled only by BiosPrerequirementCheck, through ref.
-        /// </summary>
-        static int smbiosMajor = 0;
-        static int smbiosMinor = 0;
-        /// <summary>
         /// Compared against the installed version, and passed to msiexec with a "v" prefix, for
         /// example "v7.01.8101".
         /// </summary>
