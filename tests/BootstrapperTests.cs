@@ -82,14 +82,16 @@ namespace Tests
             Assert.Equal("/i " + Package + " BOOTSTRATOR=1 FOUNDER=1 PRODUCTNAME=Founder Power Management BRANDNAME=Founder", run.Msiexec);
         }
 
-        [Fact]
-        public void ANewerVersionIsRefusedNamingTheBrandsProduct()
+        [Theory]
+        [InlineData("en-US", "You already have a newer version of Gateway Power Management installed. If you want to install this version, please uninstall the newer version first.")]
+        [InlineData("de-DE", "Eine aktuellere Version von Gateway Power Management ist bereits installiert. Sofern Sie diese Version installieren möchten, deinstallieren Sie bitte zunächst die bereits vorhandene Version.")]
+        public void ANewerVersionIsRefusedNamingTheBrandsProduct(string culture, string box)
         {
             Machine.Setup("Gateway");
             Machine.SetValue(Machine.ProductKey, "DisplayVersion", "7.02.1000");
-            SetupRun run = Machine.RunSetup(new string[0]);
+            SetupRun run = Machine.RunSetup(new string[0], culture);
             Assert.Equal(-1, run.ExitCode);
-            Assert.Equal("You already have a newer version of Gateway Power Management installed. If you want to install this version, please uninstall the newer version first.", run.Box);
+            Assert.Equal(box, run.Box);
             Assert.Null(run.Msiexec);
         }
 

@@ -1,4 +1,5 @@
 using Microsoft.Win32;
+using System;
 using System.Diagnostics;
 using System.IO;
 
@@ -44,29 +45,46 @@ namespace ClearData
         /// <param name="brand"></param>
         private static void DeleteUserData(Brand brand)
         {
-            // All three deletes share one try block, so an exception on an earlier folder skips
-            // the later ones, and errors never reach the caller.
+            // Each delete has its own try block, so a folder that cannot be deleted is reported
+            // and the later folders are still deleted.
+            string _userDataPath = @"C:\ProgramData\DriverSetupUtility";
             try
             {
-                string _userDataPath = @"C:\ProgramData\DriverSetupUtility";
                 if (Directory.Exists(_userDataPath))
                 {
                     // The recursive flag is needed because Directory.Delete throws on a non-empty
                     // folder without it.
                     Directory.Delete(_userDataPath, true);
                 }
-                _userDataPath = @"C:\Program Files (x86)\DriverSetupUtility";
-                if (Directory.Exists(_userDataPath))
-                {
-                    Directory.Delete(_userDataPath, true);
-                }
-                _userDataPath = @"C:\Program Files\DriverSetupUtility";
+            }
+            catch (Exception e) { ReportFailure(e); }
+            _userDataPath = @"C:\Program Files (x86)\DriverSetupUtility";
+            try
+            {
                 if (Directory.Exists(_userDataPath))
                 {
                     Directory.Delete(_userDataPath, true);
                 }
             }
-            catch { }
+            catch (Exception e) { ReportFailure(e); }
+            _userDataPath = @"C:\Program Files\DriverSetupUtility";
+            try
+            {
+                if (Directory.Exists(_userDataPath))
+                {
+                    Directory.Delete(_userDataPath, true);
+                }
+            }
+            catch (Exception e) { ReportFailure(e); }
+        }
+
+        /// <summary>
+        /// Writes why a folder could not be deleted and makes the exit code 1.
+        /// </summary>
+        private static void ReportFailure(Exception e)
+        {
+            Console.Error.WriteLine(e.Message);
+            Environment.ExitCode = 1;
         }
 
         private static void DeleteTaskSchedule()
@@ -84,20 +102,24 @@ namespace ClearData
 
         private static void DeleteInstalledFolder(Brand brand)
         {
+            string _installedPath = @"C:\Program Files (x86)\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
             try
             {
-                string _installedPath = @"C:\Program Files (x86)\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
-                if (Directory.Exists(_installedPath))
-                {
-                    Directory.Delete(_installedPath, true);
-                }
-                _installedPath = @"C:\Program Files\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
                 if (Directory.Exists(_installedPath))
                 {
                     Directory.Delete(_installedPath, true);
                 }
             }
-            catch { }
+            catch (Exception e) { ReportFailure(e); }
+            _installedPath = @"C:\Program Files\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
+            try
+            {
+                if (Directory.Exists(_installedPath))
+                {
+                    Directory.Delete(_installedPath, true);
+                }
+            }
+            catch (Exception e) { ReportFailure(e); }
         }
 
     }

@@ -13,7 +13,7 @@ namespace AldeNex
         public static readonly string SWCurVersion = String.Format("{0}.{1:D2}.{2}",
                                                 Convert.ToByte(SWMajor), Convert.ToByte(SWMinor), Convert.ToUInt16(SWBuild));
 
-        public static readonly string AppProcessName = "Care Center";
+        public static readonly string AppProcessName = "CareCenter";
         public static readonly string AppBackgroundExcutable = "ACCStd.exe";
         public static readonly string AppExcutable = "CareCenter.exe";
         public static readonly string AppProductName = "Care Center";

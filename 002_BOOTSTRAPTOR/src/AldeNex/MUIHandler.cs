@@ -105,7 +105,7 @@ namespace AldeNex
             {
                 return language.tc;
             }
-            else if (name.Contains("zh-chs"))
+            else if (name.Contains("zh-chs") || name.Contains("zh-cn"))
             {
                 return language.sc;
             }
@@ -117,7 +117,7 @@ namespace AldeNex
             {
                 return language.da;
             }
-            else if (name.Contains("fi"))
+            else if (name.Contains("fi") && !name.Contains("fil"))
             {
                 return language.fi;
             }
@@ -392,7 +392,7 @@ namespace AldeNex
             dicMsg.Add(BootStrapperMessage.NotSupportDevice, "Dieser Computer wird nicht unterstützt.");
             dicMsg.Add(BootStrapperMessage.NewVersionInstalled,
                        "Eine aktuellere Version von " + Def.AppProductName + " ist bereits installiert. " +
-                       "Sofern Sie diese Version installieren möchten, installieren Sie bitte zunächst die bereits vorhandene Version.");
+                       "Sofern Sie diese Version installieren möchten, deinstallieren Sie bitte zunächst die bereits vorhandene Version.");
         }
 
         protected static void InitIT_Wording()
@@ -521,7 +521,7 @@ namespace AldeNex
         {
             dicMsg.Add(BootStrapperMessage.AnotherInstanceRun, "Başka bir " + Def.AppProductName + " yüklemesi zaten devam ediyor.");
             dicMsg.Add(BootStrapperMessage.NotSupportDevice, "Bu bilgisayar desteklenmiyor.");
-            dicMsg.Add(BootStrapperMessage.NewVersionInstalled, "Care Center'ın daha yeni bir sürümünü zaten yüklemişsiniz. Bu sürümü yüklemek " +
+            dicMsg.Add(BootStrapperMessage.NewVersionInstalled, Def.AppProductName + "'ın daha yeni bir sürümünü zaten yüklemişsiniz. Bu sürümü yüklemek " +
                        "istiyorsanız, lütfen önce mevcut sürümü  kaldırın.");
         }
 

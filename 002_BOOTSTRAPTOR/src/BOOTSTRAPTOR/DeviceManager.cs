@@ -21,7 +21,7 @@ namespace BOOTSTRAPTOR
             // hardware is unplugged is not detected.
             IntPtr hDevInfoSet = PInvokeFunc.SetupDiGetClassDevs(ref guid, null, IntPtr.Zero, (uint)(PInvokeFunc.DIGCF.DIGCF_PRESENT | PInvokeFunc.DIGCF.DIGCF_DEVICEINTERFACE));
 
-            if (hDevInfoSet == IntPtr.Zero)
+            if (hDevInfoSet == IntPtr.Zero || hDevInfoSet == new IntPtr(-1))
             {
                 return DeviceErrorMsg.ERROR_GetClassHwnd;
             }
@@ -63,6 +63,7 @@ namespace BOOTSTRAPTOR
                     string tempString = System.Text.Encoding.Unicode.GetString(pBufferHW);
 
                     //Device description
+                    sizeHW = (UInt32)pBufferHW.Length;
                     rtData = PInvokeFunc.CM_Get_DevNode_Registry_Property_Ex(dwParent, (UInt32)PInvokeFunc.CM_DRP.DEVICEDESC, IntPtr.Zero, pBufferHW, ref sizeHW, (UInt32)0, IntPtr.Zero);
                     if (rtData != 0) continue;
                     string tempString1 = System.Text.Encoding.Unicode.GetString(pBufferHW);
@@ -79,6 +80,7 @@ namespace BOOTSTRAPTOR
                 }
             }
 
+            PInvokeFunc.SetupDiDestroyDeviceInfoList(hDevInfoSet);
             return DeviceErrorMsg.ERROR_SUCCESS;
         }
     }

@@ -145,7 +145,7 @@ namespace Bootstrapper {
         public WindowsOS GetWindowsOS() {
             var os = Environment.OSVersion;
 
-            // The 9x family is identified only by major version 4. A Revision of 2222 on 4.10
+            // The 9x family is identified only by major version 4. A Build of 2222 on 4.10
             // distinguishes 98 SE from plain 98, for example 4.10.2222 gives Windows98SE.
             if (os.Platform == PlatformID.Win32Windows) {
                 if (os.Version.Major != 4) {
@@ -157,7 +157,7 @@ namespace Bootstrapper {
                     case 0:
                         return WindowsOS.Windows95;
                     case 10:
-                        if (os.Version.Revision == 2222) {
+                        if (os.Version.Build == 2222) {
                             return WindowsOS.Windows98SE;
                         }
                         return WindowsOS.Windows98;

@@ -147,9 +147,9 @@ namespace JalreRex
                     // process bitness. A 32-bit process also reads the redirected 32-bit registry
                     // view.
                     if (IntPtr.Size == 8)
-                        rk = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\{" + productID_x64_old + "}", true);
+                        rk = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\{" + productID_x64_old + "}");
                     else
-                        rk = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\{" + productID_x86_old + "}", true);
+                        rk = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall\{" + productID_x86_old + "}");
                     object oVersion = rk.GetValue("DisplayVersion");
                     oldversion = oVersion.ToString();
                 }

@@ -61,7 +61,7 @@ namespace MsiBootstrapper
                 return JalreRex.language.cs;
             else if (culture.Name.ToLower().Contains("da"))
                 return JalreRex.language.da;
-            else if (culture.Name.ToLower().Contains("fi"))
+            else if (culture.Name.ToLower().Contains("fi") && !culture.Name.ToLower().Contains("fil"))
                 return JalreRex.language.fi;
             else if (culture.Name.ToLower().Contains("el"))
                 return JalreRex.language.el;
@@ -252,7 +252,7 @@ namespace MsiBootstrapper
                case JalreRex.Messages.DotNetFrameworkRequired:
                    return "Bitte installieren Sie zuerst Microsoft .NET Framework 4.0.";
                case JalreRex.Messages.NewVersionExists:
-                   return "Eine aktuellere Version von " + productname + " ist bereits installiert. Sofern Sie diese Version installieren möchten, installieren Sie bitte zunächst die bereits vorhandene Version.";
+                   return "Eine aktuellere Version von " + productname + " ist bereits installiert. Sofern Sie diese Version installieren möchten, deinstallieren Sie bitte zunächst die bereits vorhandene Version.";
                case JalreRex.Messages.NotSupportedDevice:
                    return "Dieser Computer wird nicht unterstützt.";
                case JalreRex.Messages.NotSupportedOS:

@@ -209,7 +209,7 @@ namespace Usb_Charger_Bootstrapper
                 case ErrorMessages.DotNetFrameworkRequired:
                     return "Bitte installieren Sie zuerst Microsoft .NET Framework 4.0.";
                 case ErrorMessages.NewVersionExists:
-                    return "Eine aktuellere Version von " + parameter + " ist bereits installiert. Sofern Sie diese Version installieren möchten, installieren Sie bitte zunächst die bereits vorhandene Version.";
+                    return "Eine aktuellere Version von " + parameter + " ist bereits installiert. Sofern Sie diese Version installieren möchten, deinstallieren Sie bitte zunächst die bereits vorhandene Version.";
                 case ErrorMessages.AnotherInstanceRun:
                     return "Eine weitere Installation von " + parameter + " wird bereits ausgeführt.";
                 default:
