@@ -199,7 +199,7 @@ namespace JalreRex
         static void MachinePrerequirementCheck()
         {   
             //3.代码添加  判断是否为DT
-            MachineCheck myMachineChk = PrerequirementFactory.CreatquadeLioCheck();
+            MachineCheck myMachineChk = PrerequirementFactory.CreateMachineCheck();
             myMachineType = myMachineChk.CheckMachine();
         }
         static void WriteStartupKeyAndRun()

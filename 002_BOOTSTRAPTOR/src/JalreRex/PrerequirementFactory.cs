@@ -12,7 +12,7 @@ namespace JalreRex
             return new BrandCheck();
         }
 
-        public static MachineCheck CreatquadeLioCheck()
+        public static MachineCheck CreateMachineCheck()
         {
             return new MachineCheck();
         }
