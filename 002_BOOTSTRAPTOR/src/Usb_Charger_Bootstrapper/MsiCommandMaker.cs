@@ -14,7 +14,7 @@ namespace Usb_Charger_Bootstrapper
         /// Sets flags only and never clears them, so a second call on the same instance keeps
         /// earlier flags; a repeated ".txt" argument leaves the last one as the log file name.
         /// </summary>
-        private void parseInputInConstructor(string [] Installargs)
+        private void parseInstallArgs(string [] Installargs)
         {
             string strSilentPara = "-s";
             string strUninstallPara = "autoun";
@@ -58,7 +58,7 @@ namespace Usb_Charger_Bootstrapper
             string strCommandParameters = "";
 
             /*This function parameterize the general paths for both silent or attandedmode*/
-            parseInputInConstructor(Installargs);
+            parseInstallArgs(Installargs);
 
             /* here we are make the msi for install or uninstall*/
             if (bSilentArg && bUninstallArg)
