@@ -12,7 +12,7 @@ namespace AldeNex
         {
             foreach (Process proc in Process.GetProcesses())
             {
-                if (proc.ProcessName == @Def.AppProcessName)
+                if (proc.ProcessName == Def.AppProcessName)
                     proc.Kill();
             }
         }

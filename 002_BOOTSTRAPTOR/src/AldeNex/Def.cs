@@ -6,12 +6,12 @@ namespace AldeNex
     {
         public static readonly byte SWMajor = 4;
         public static readonly byte SWMinor = 0;
-        public static readonly ushort SWBuild = (ushort)3058;
+        public static readonly ushort SWBuild = 3058;
         /// <summary>
         /// Formats as major.minor(two digits).build, so 4, 0 and 3058 give "4.00.3058".
         /// </summary>
         public static readonly string SWCurVersion = String.Format("{0}.{1:D2}.{2}",
-                                                Convert.ToByte(SWMajor), Convert.ToByte(SWMinor), Convert.ToUInt16(SWBuild));
+                                                SWMajor, SWMinor, SWBuild);
 
         public static readonly string AppProcessName = "CareCenter";
         public static readonly string AppBackgroundExcutable = "ACCStd.exe";

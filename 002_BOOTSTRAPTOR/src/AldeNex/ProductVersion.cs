@@ -78,9 +78,9 @@ namespace AldeNex
                 // after construction, so the cache stays valid.
                 if (m_uiVersion == 0)
                 {
-                    uint major = (uint)m_major;
-                    uint minor = (uint)m_minor;
-                    uint build = (uint)m_build;
+                    uint major = m_major;
+                    uint minor = m_minor;
+                    uint build = m_build;
                     major <<= 24;
                     minor <<= 16;
                     m_uiVersion = major + minor + build;

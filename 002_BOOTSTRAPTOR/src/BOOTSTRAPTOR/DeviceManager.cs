@@ -40,11 +40,11 @@ namespace BOOTSTRAPTOR
                 int stringPos = -1;
                 // 1840 bytes holds 920 UTF-16 characters.
                 UInt32 sizeHW = 1840;
-                byte[] pBufferHW = new byte[(int)sizeHW];
+                byte[] pBufferHW = new byte[sizeHW];
                 if (bAlririoSelfDriver) 
                 {
                     //HardwareID
-                    UInt32 rtData = PInvokeFunc.CM_Get_DevNode_Registry_Property_Ex(dwParent, (UInt32)PInvokeFunc.CM_DRP.HARDWAREID, IntPtr.Zero, pBufferHW, ref sizeHW, (UInt32)0, IntPtr.Zero);
+                    UInt32 rtData = PInvokeFunc.CM_Get_DevNode_Registry_Property_Ex(dwParent, (UInt32)PInvokeFunc.CM_DRP.HARDWAREID, IntPtr.Zero, pBufferHW, ref sizeHW, 0, IntPtr.Zero);
                     // A device whose property cannot be read is skipped rather than failing the
                     // whole scan.
                     if (rtData != 0) continue;
@@ -57,14 +57,14 @@ namespace BOOTSTRAPTOR
                 else
                 {
                     //Manufacturer
-                    UInt32 rtData = PInvokeFunc.CM_Get_DevNode_Registry_Property_Ex(dwParent, (UInt32)PInvokeFunc.CM_DRP.MFG, IntPtr.Zero, pBufferHW, ref sizeHW, (UInt32)0, IntPtr.Zero);
+                    UInt32 rtData = PInvokeFunc.CM_Get_DevNode_Registry_Property_Ex(dwParent, (UInt32)PInvokeFunc.CM_DRP.MFG, IntPtr.Zero, pBufferHW, ref sizeHW, 0, IntPtr.Zero);
                     if (rtData != 0) continue;
 
                     string tempString = System.Text.Encoding.Unicode.GetString(pBufferHW);
 
                     //Device description
                     sizeHW = (UInt32)pBufferHW.Length;
-                    rtData = PInvokeFunc.CM_Get_DevNode_Registry_Property_Ex(dwParent, (UInt32)PInvokeFunc.CM_DRP.DEVICEDESC, IntPtr.Zero, pBufferHW, ref sizeHW, (UInt32)0, IntPtr.Zero);
+                    rtData = PInvokeFunc.CM_Get_DevNode_Registry_Property_Ex(dwParent, (UInt32)PInvokeFunc.CM_DRP.DEVICEDESC, IntPtr.Zero, pBufferHW, ref sizeHW, 0, IntPtr.Zero);
                     if (rtData != 0) continue;
                     string tempString1 = System.Text.Encoding.Unicode.GetString(pBufferHW);
 
