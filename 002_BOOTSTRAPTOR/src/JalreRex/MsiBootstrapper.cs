@@ -39,8 +39,8 @@ namespace JalreRex
         /// </summary>
         static int myMachineType = 0;//机器是DT还是PTB；
 
-        static int Machine_DT = 1;
-        static int Machine_PTB = 0;
+        static int Machine_DT = (int)MachineType.DTP;
+        static int Machine_PTB = (int)MachineType.PTB;
 
         static string productName_Alririo = "Alririo Power Management";
         static string productName_Gateway = "Gateway Power Management";
