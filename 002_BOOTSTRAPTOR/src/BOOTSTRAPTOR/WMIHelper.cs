@@ -26,16 +26,12 @@ namespace BOOTSTRAPTOR
             //Default value
             T ret = default(T);
 
-            ManagementScope scope = null;
-
-            ConnectionOptions connOption = null;
-
-            connOption = new ConnectionOptions();
+            ConnectionOptions connOption = new ConnectionOptions();
             // Impersonation and enabled privileges let the query run with the caller's rights.
             connOption.Impersonation = ImpersonationLevel.Impersonate;
             connOption.EnablePrivileges = true;
 
-            scope = new ManagementScope(namespaceName, connOption);
+            ManagementScope scope = new ManagementScope(namespaceName, connOption);
             // Connect throws on a bad namespace or denied access; nothing here catches it.
             scope.Connect();
 

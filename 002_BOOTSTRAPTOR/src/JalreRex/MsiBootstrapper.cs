@@ -190,11 +190,8 @@ namespace JalreRex
         //1 品牌检测
         static eBrand BrandPrerequirementCheck()
         {
-            // This initial value is always replaced by CheckBrand.
-            eBrand chk_brand = eBrand.Enum_NonAlririo;
             BrandCheck myBrandChk = PrerequirementFactory.CreateBrandCheck();
-            chk_brand = myBrandChk.CheckBrand();
-            return chk_brand;
+            return myBrandChk.CheckBrand();
         }
         static void MachinePrerequirementCheck()
         {   
@@ -325,8 +322,7 @@ namespace JalreRex
             procInstall.StartInfo = procStartInfo;
             procInstall.Start();
             procInstall.WaitForExit();
-            int iReturn = procInstall.ExitCode;
-            return iReturn;
+            return procInstall.ExitCode;
         }
         /// <summary>
         /// Blocks until the child process exits. Its exit code is not read.
