@@ -104,9 +104,9 @@ namespace AldeNex
         /// PRODUCTNAME is quoted because the brand name and the product name contain spaces.
         /// </summary>
         public static readonly string BrandParaAlririo = " ALRIRIO=1 PRODUCTNAME=\"Alririo " + Def.AppProductName + "\"";
-        public static readonly string BrandParaPB = " CALMELIXBELL=1 PRODUCTNAME=\"Calmelix Bell " + Def.AppProductName + "\"";
-        public static readonly string BrandParaGateWay = " GATEWAY=1 PRODUCTNAME=\"Gateway " + Def.AppProductName + "\"";
-        public static readonly string BrandParaFOUNDER = " FOUNDER=1 PRODUCTNAME=\"Founder " + Def.AppProductName + "\"";
+        public static readonly string BrandParaCalmelixBell = " CALMELIXBELL=1 PRODUCTNAME=\"Calmelix Bell " + Def.AppProductName + "\"";
+        public static readonly string BrandParaGateway = " GATEWAY=1 PRODUCTNAME=\"Gateway " + Def.AppProductName + "\"";
+        public static readonly string BrandParaFounder = " FOUNDER=1 PRODUCTNAME=\"Founder " + Def.AppProductName + "\"";
         /// <summary>
         /// The version text is appended straight after '=', so these strings must keep no trailing
         /// space.
