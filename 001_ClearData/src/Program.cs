@@ -45,46 +45,31 @@ namespace ClearData
         /// <param name="brand"></param>
         private static void DeleteUserData(Brand brand)
         {
-            // Each delete has its own try block, so a folder that cannot be deleted is reported
-            // and the later folders are still deleted.
-            string _userDataPath = @"C:\ProgramData\DriverSetupUtility";
-            try
-            {
-                if (Directory.Exists(_userDataPath))
-                {
-                    // The recursive flag is needed because Directory.Delete throws on a non-empty
-                    // folder without it.
-                    Directory.Delete(_userDataPath, true);
-                }
-            }
-            catch (Exception e) { ReportFailure(e); }
-            _userDataPath = @"C:\Program Files (x86)\DriverSetupUtility";
-            try
-            {
-                if (Directory.Exists(_userDataPath))
-                {
-                    Directory.Delete(_userDataPath, true);
-                }
-            }
-            catch (Exception e) { ReportFailure(e); }
-            _userDataPath = @"C:\Program Files\DriverSetupUtility";
-            try
-            {
-                if (Directory.Exists(_userDataPath))
-                {
-                    Directory.Delete(_userDataPath, true);
-                }
-            }
-            catch (Exception e) { ReportFailure(e); }
+            DeleteFolder(@"C:\ProgramData\DriverSetupUtility");
+            DeleteFolder(@"C:\Program Files (x86)\DriverSetupUtility");
+            DeleteFolder(@"C:\Program Files\DriverSetupUtility");
         }
 
         /// <summary>
-        /// Writes why a folder could not be deleted and makes the exit code 1.
+        /// A folder that cannot be deleted is reported on stderr and makes the exit code 1; the
+        /// callers go on with the next folder.
         /// </summary>
-        private static void ReportFailure(Exception e)
+        private static void DeleteFolder(string path)
         {
-            Console.Error.WriteLine(e.Message);
-            Environment.ExitCode = 1;
+            try
+            {
+                if (Directory.Exists(path))
+                {
+                    // The recursive flag is needed because Directory.Delete throws on a non-empty
+                    // folder without it.
+                    Directory.Delete(path, true);
+                }
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e.Message);
+                Environment.ExitCode = 1;
+            }
         }
 
         private static void DeleteTaskSchedule()
@@ -102,24 +87,8 @@ namespace ClearData
 
         private static void DeleteInstalledFolder(Brand brand)
         {
-            string _installedPath = @"C:\Program Files (x86)\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
-            try
-            {
-                if (Directory.Exists(_installedPath))
-                {
-                    Directory.Delete(_installedPath, true);
-                }
-            }
-            catch (Exception e) { ReportFailure(e); }
-            _installedPath = @"C:\Program Files\" + GetBrandCommonString(brand) + @"\DriverSetupUtility";
-            try
-            {
-                if (Directory.Exists(_installedPath))
-                {
-                    Directory.Delete(_installedPath, true);
-                }
-            }
-            catch (Exception e) { ReportFailure(e); }
+            DeleteFolder(@"C:\Program Files (x86)\" + GetBrandCommonString(brand) + @"\DriverSetupUtility");
+            DeleteFolder(@"C:\Program Files\" + GetBrandCommonString(brand) + @"\DriverSetupUtility");
         }
 
     }
